@@ -226,7 +226,8 @@ namespace MatrixCalculator
 
             while (StartRow > 0)
             {
-                dataGrid.Rows.RemoveAt(0);
+                // Removed from the bound table: Mono's grid does not pass a removed row on to its source.
+                ((System.Data.DataTable)dataGrid.DataSource).Rows.RemoveAt(0);
                 StartRow--; EndRow--;
             }
 

@@ -70,12 +70,12 @@ namespace MatrixCalculator
 					SortMode = DataGridViewColumnSortMode.NotSortable
 				});
 			while (grid.Columns.Count > ncols)
-				grid.Columns.Remove(grid.Columns.GetLastColumn(DataGridViewElementStates.Displayed, DataGridViewElementStates.None));
+				grid.Columns.RemoveAt(grid.Columns.Count - 1);
 			while (grid.Rows.Count < nrows)
 				grid.Rows.Add();
 			// Rows and columns are trimmed from the end, so cells that stay keep their values.
 			while (grid.Rows.Count > nrows)
-				grid.Rows.RemoveAt(grid.Rows.GetLastRow(DataGridViewElementStates.Displayed));
+				grid.Rows.RemoveAt(grid.Rows.GetLastRow(DataGridViewElementStates.Visible));
 
 		}
 
