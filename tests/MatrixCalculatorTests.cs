@@ -238,4 +238,40 @@ namespace Tests
             Assert.Equal(new double[,] { { 2, 0 }, { 0, 2 } }, MatrixTestData.Values(window.Matrix));
         }
     }
+
+    public class MainWindowTests
+    {
+        static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void TypedMatrixIsAddedUpdatedAndDeleted()
+        {
+            using (var window = new MainWindow())
+            {
+                window.Show();
+                var grid = Find<DataGridView>(window, "gridMatrix");
+                var list = Find<ListBox>(window, "listMatrices");
+                Find<NumericUpDown>(window, "inputRows").Value = 2;
+                Find<NumericUpDown>(window, "inputColumns").Value = 1;
+                grid[0, 0].Value = "5";
+                grid[0, 1].Value = "7";
+                Find<TextBox>(window, "inputName").Text = "A";
+
+                Find<Button>(window, "buttonAdd").PerformClick();
+                Assert.Equal(new object[] { "A" }, list.Items.Cast<object>().ToArray());
+
+                grid[0, 1].Value = "8";
+                Find<TextBox>(window, "inputName").Text = "B";
+                Find<Button>(window, "buttonUpdate").PerformClick();
+                Assert.Equal(new object[] { "B" }, list.Items.Cast<object>().ToArray());
+                Assert.Equal(new double[,] { { 5 }, { 8 } }, MatrixTestData.Values(GridViewHelper.GetMatrix(grid)));
+
+                Find<Button>(window, "buttonDelete").PerformClick();
+                Assert.Empty(list.Items);
+            }
+        }
+    }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using DynamicLink;
 using Xunit;
 
@@ -93,6 +95,30 @@ namespace Tests
             File.WriteAllText(Path.Combine(temp, "documentation", "index.xml"), "<index />");
 
             Assert.Equal(temp + @"\documentation\index.xml", Launcher.FindHelpFiles());
+        }
+    
+        [Fact]
+        public void AboutShowsTheBannerAndProgram()
+        {
+            PictureBox banner = null;
+            Label program = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                var window = Application.OpenForms.OfType<AboutWindow>().FirstOrDefault();
+                if (window == null)
+                    return;
+                Application.Idle -= idle;
+                banner = window.Controls.OfType<PictureBox>().Single();
+                program = window.Controls.OfType<Label>().Single();
+                window.Close();
+            };
+            Application.Idle += idle;
+
+            Launcher.About();
+
+            Assert.NotNull(banner.Image);
+            Assert.NotEqual("", program.Text);
         }
     }
 }

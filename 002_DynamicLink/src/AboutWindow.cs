@@ -15,7 +15,8 @@ namespace DynamicLink
             InitializeComponent();
             pictureBanner.Image = Properties.Resources.banner;
 
-            var entry = Assembly.GetEntryAssembly();
+            // A host with no managed entry point (a test runner, say) shows this library instead.
+            var entry = Assembly.GetEntryAssembly() ?? typeof(AboutWindow).Assembly;
             var title = (AssemblyTitleAttribute)Attribute.GetCustomAttribute(entry, typeof(AssemblyTitleAttribute));
             labelProgram.Text = (title != null ? title.Title : entry.GetName().Name) + " " + entry.GetName().Version;
         }
