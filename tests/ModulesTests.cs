@@ -96,7 +96,7 @@ namespace Tests
 
             Assert.Equal(temp + @"\documentation\index.xml", Launcher.FindHelpFiles());
         }
-    
+
         [Fact]
         public void AboutShowsTheBannerAndProgram()
         {
