@@ -352,8 +352,8 @@ namespace Calculator
                     AddDigit('3');
                     break;
                 case "BPeriod":
-                    // Only one decimal point per display.
-                    if (DisplayText.Contains('.')) break;
+                    // Only one decimal point per number; right after an operator it starts the second.
+                    if (stage != Stages.FirstDisplay && DisplayText.Contains('.')) break;
                     AddDigit('.');
                     break;
                 case "BClear":
