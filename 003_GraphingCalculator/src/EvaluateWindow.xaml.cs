@@ -98,7 +98,7 @@ namespace GraphingCalculator
             Expression expression = new Expression(inputExpression.Text);
             double res = 0;
             foreach (var item in variables) {
-                expression.Variables.Add(item.Key, item.Value);
+                expression.Variables[item.Key] = item.Value;
             }
             try {
                 res = expression.Evaluate();
