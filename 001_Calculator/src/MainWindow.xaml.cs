@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Input;
 using System.Linq;
+using System.Globalization;
 
 
 
@@ -63,14 +64,14 @@ namespace Calculator
                     curr += '0';
                 }
                 double ret;
-                if (!double.TryParse(curr, out ret)) {
+                if (!double.TryParse(curr, NumberStyles.Float, CultureInfo.InvariantCulture, out ret)) {
                     Error = true;
                     ret = 0;
                 }
                 return ret;
             }
             // The number is written as text; digits and backspace then act on that text.
-            set { Display.Text = value.ToString(); }
+            set { Display.Text = value.ToString(CultureInfo.InvariantCulture); }
         }
         public string DisplayText { get => Display.Text; set => Display.Text = value; }
         /// <summary>
@@ -505,7 +506,7 @@ namespace Calculator
                     case Key.Multiply:
                         Handle_Click(BOpMultiply, false);
                         break;
-                    case Key.Oem102:
+                    case Key.OemQuestion:
                     case Key.Divide:
                         Handle_Click(BOpDivide, false);
                         break;
