@@ -26,6 +26,23 @@ namespace Tests
             Assert.Equal(-6, Eval("2*-3"));
             Assert.Equal(-3, Eval("-(1+2)"));
             Assert.Equal(4, Eval("max(-4, 4)"));
+            Assert.Equal(-4, Eval("-2^2"));
+            Assert.Equal(0.25, Eval("2^-2"));
+        }
+
+        [Fact]
+        public void LiteralsIgnoreTheCulture()
+        {
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(3, Eval("1.5*2"));
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]

@@ -177,8 +177,8 @@ namespace GraphingCalculator
                         break;
                     case Token.Operator:
                         // Left-associative operators pop equal precedence, so "a-b-c" gives a b -
-                        // c -. "^" pops only higher precedence, so "2^3^2" is 2^(3^2). Unary minus
-                        // (10) outranks "^", so "-2^2" gives 2 !- 2 ^, which is 4.
+                        // c -. "^" and unary minus pop only higher precedence, so "2^3^2" is
+                        // 2^(3^2), "--2" gives 2 !- !-, and "-2^2" gives 2 2 ^ !-, which is -4.
                         while (IsLeftAssociative(kv.Value) && stack.Count != 0 && Precedence(kv.Value) <= Precedence(stack.Peek().Value))
                         {
                             output.Add(stack.Pop());
@@ -276,7 +276,7 @@ namespace GraphingCalculator
                         stack.Push(Variables[kv.Value]);
                         break;
                     case Token.Literal:
-                        stack.Push(double.Parse(kv.Value));
+                        stack.Push(double.Parse(kv.Value, System.Globalization.CultureInfo.InvariantCulture));
                         break;
                     case Token.Operator:
                         switch (kv.Value)
@@ -443,7 +443,7 @@ namespace GraphingCalculator
 
         static bool IsLeftAssociative(string op)
         {
-            if (op == "^") return false;
+            if (op == "^" || op == "!-") return false;
             return true;
         }
 
@@ -464,9 +464,9 @@ namespace GraphingCalculator
                     return 2;
                 case "^":
                     return 3;
-                // unary minus
+                // unary minus; an incoming "^" does not pop it, so "-x^2" is -(x^2)
                 case "!-":
-                    return 10;
+                    return 3;
                 default:
                     return 0;
             }

@@ -65,7 +65,7 @@ namespace GraphingCalculator.IO
         /// </summary>
         public void LoadFromFile(string filename)
         {
-            XmlReader reader = XmlReader.Create(filename);
+            using XmlReader reader = XmlReader.Create(filename);
             string variableKey = "";
             string variableValue = "";
             while (reader.Read())
