@@ -163,6 +163,20 @@ namespace Tests
         }
 
         [Fact]
+        public void NewWorksheetReplacesAnExistingFile()
+        {
+            var old = new WorksheetFile();
+            old.AddMatrix("A", "1");
+            old.SaveAs(file);
+
+            var worksheet = new WorksheetFile();
+            worksheet.AddMatrix("B", "2");
+            worksheet.SaveAs(file);
+
+            Assert.Equal(new[] { new[] { "B", "", "2" } }, Saved(file));
+        }
+
+        [Fact]
         public void ModifyAndDeleteReachTheFileOnSave()
         {
             var worksheet = new WorksheetFile();
@@ -236,6 +250,29 @@ namespace Tests
 
             Assert.Equal(DialogResult.OK, window.ShowDialog());
             Assert.Equal(new double[,] { { 2, 0 }, { 0, 2 } }, MatrixTestData.Values(window.Matrix));
+        }
+
+        [Fact]
+        public void AcceptAfterARejectedRangeImports()
+        {
+            var window = new ImportCsvWindow();
+            window.Csv = "1,2\n3,4\n";
+            // Closes the "Invalid range" message box that the first Accept shows.
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(form => form.Text == "Error!").ToList().ForEach(form => form.Close());
+            timer.Start();
+            window.Shown += (sender, e) =>
+            {
+                SetValue(window, "inputStartRow", 1);
+                SetValue(window, "inputEndRow", 0);
+                ((Button)window.Controls.Find("buttonAccept", true)[0]).PerformClick();
+                SetValue(window, "inputEndRow", 1);
+                ((Button)window.Controls.Find("buttonAccept", true)[0]).PerformClick();
+            };
+
+            Assert.Equal(DialogResult.OK, window.ShowDialog());
+            timer.Dispose();
+            Assert.Equal(new double[,] { { 3, 4 } }, MatrixTestData.Values(window.Matrix));
         }
     }
 

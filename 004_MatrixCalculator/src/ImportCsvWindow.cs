@@ -139,7 +139,9 @@ namespace MatrixCalculator
             {
                 foreach (var chr in inputSepOthers.Text)
                 {
-                    separators[chr] = true;
+                    // A built-in separator stays under its own checkbox.
+                    if (chr != ' ' && chr != '\t' && chr != ';' && chr != ',')
+                        separators[chr] = true;
                 }
             }
 
@@ -173,7 +175,9 @@ namespace MatrixCalculator
             {
                 foreach (var chr in inputSepOthers.Text)
                 {
-                    separators[chr] = true;
+                    // A built-in separator stays under its own checkbox.
+                    if (chr != ' ' && chr != '\t' && chr != ';' && chr != ',')
+                        separators[chr] = true;
                 }
             }
 
@@ -194,6 +198,8 @@ namespace MatrixCalculator
 
         private void buttonAccept_Click(object sender, EventArgs e)
         {
+            // A rejected click closes nothing, so its flag must not cancel this click's close.
+            allowExit = true;
             StartCol = Convert.ToInt32(inputStartColumn.Value);
             StartRow = Convert.ToInt32(inputStartRow.Value);
             EndCol = Convert.ToInt32(inputEndColumn.Value);

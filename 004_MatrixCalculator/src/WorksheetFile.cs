@@ -47,27 +47,34 @@ namespace MatrixCalculator
         /// </summary>
         public void Save()
         {
-            var connection = new SQLiteConnection("Data Source=" + filename + ";Version=3");
-            connection.Open();
-            while (queue.Count > 0)
+            using (var connection = new SQLiteConnection("Data Source=" + filename + ";Version=3"))
             {
-                var command = queue.Dequeue();
-                command.Connection = connection;
-                command.ExecuteNonQuery();
-                command.Dispose();
+                connection.Open();
+                while (queue.Count > 0)
+                {
+                    using (var command = queue.Dequeue())
+                    {
+                        command.Connection = connection;
+                        command.ExecuteNonQuery();
+                    }
+                }
             }
-            connection.Close();
-            connection.Dispose();
         }
         /// <summary>
         /// The old file is copied first, so queued changes apply on top of its rows in the new
-        /// file; a new worksheet has no file yet, and the queued table creation builds it.
+        /// file; a new worksheet has no file yet, so a file it replaces is deleted and the queued
+        /// table creation builds it.
         /// </summary>
         public void SaveAs(string new_file)
         {
             if (System.IO.File.Exists(filename))
             {
-                System.IO.File.Copy(filename, new_file, true);
+                if (System.IO.Path.GetFullPath(filename) != System.IO.Path.GetFullPath(new_file))
+                    System.IO.File.Copy(filename, new_file, true);
+            }
+            else if (System.IO.File.Exists(new_file))
+            {
+                System.IO.File.Delete(new_file);
             }
             filename = new_file;
 
@@ -80,19 +87,20 @@ namespace MatrixCalculator
             {
                 throw new Exception("File not found.");
             }
-            var connection = new SQLiteConnection("Data Source=" + filename + ";Version=3;");
-            connection.Open();
-            var command = connection.CreateCommand();
-            command.CommandText = "SELECT * FROM matrices";
-            var reader = command.ExecuteReader();
-            var table = new DataTable();
-            table.Load(reader);
-            reader.Close();
-            reader.Dispose();
-            command.Dispose();
-            connection.Close();
-            connection.Dispose();
-            return table;
+            using (var connection = new SQLiteConnection("Data Source=" + filename + ";Version=3;"))
+            {
+                connection.Open();
+                using (var command = connection.CreateCommand())
+                {
+                    command.CommandText = "SELECT * FROM matrices";
+                    var reader = command.ExecuteReader();
+                    var table = new DataTable();
+                    table.Load(reader);
+                    reader.Close();
+                    reader.Dispose();
+                    return table;
+                }
+            }
         }
 
         /// <summary>
