@@ -18,6 +18,7 @@ namespace DynamicLink.Controls
 
             Brush back = new LinearGradientBrush(area, Color1, Color2, 60);
             g.FillRectangle(back, area);
+            back.Dispose();
         }
     }
 }

@@ -29,6 +29,7 @@ namespace DynamicLink.Controls
             // rounded corners.
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             SetStyle(ControlStyles.Opaque, false);
+            InitializeComponent();
 
             MouseEnter += MyButton_MouseEnter;
             MouseLeave += MyButton_MouseLeave;
@@ -76,11 +77,13 @@ namespace DynamicLink.Controls
             Brush brush = new LinearGradientBrush(new Rectangle(0, 0, Width, Height), ColorNormal1, ColorNormal2, 90f);
             if (IsMouseOver)
             {
+                brush.Dispose();
                 brush = new LinearGradientBrush(new Rectangle(0, 0, Width, Height), ColorFocus1, ColorFocus2, 90f);
             }
             // Checked after hover, so the pressed gradient wins when both flags are true.
             if (IsPressed)
             {
+                brush.Dispose();
                 brush = new LinearGradientBrush(new Rectangle(0, 0, Width, Height), ColorPressed1, ColorPressed2, 90f);
             }
 
@@ -88,7 +91,9 @@ namespace DynamicLink.Controls
 
             // Width - 1 and Height - 1 keep the right and bottom outline inside the client area.
             RoundedRectangle.FillRoundedRectangle(e.Graphics, new Rectangle(0, 0, Width - 1, Height - 1), brush, 4);
-            e.Graphics.DrawPath(Pens.Gray, RoundedRectangle.GetPath(new Rectangle(0, 0, Width - 1, Height - 1), 4));
+            brush.Dispose();
+            using (GraphicsPath path = RoundedRectangle.GetPath(new Rectangle(0, 0, Width - 1, Height - 1), 4))
+                e.Graphics.DrawPath(Pens.Gray, path);
             
             // The text is centred by its measured size. For example, width 100 and text 40 wide
             // give x = 30.

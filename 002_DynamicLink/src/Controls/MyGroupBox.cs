@@ -13,6 +13,7 @@ namespace DynamicLink.Controls
 
             this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             this.SetStyle(ControlStyles.Opaque, false);
+            InitializeComponent();
         }
 
         /// <summary>
@@ -29,7 +30,9 @@ namespace DynamicLink.Controls
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
 
             RoundedRectangle.FillRoundedRectangle(e.Graphics, all1, brush, 5);
-            e.Graphics.DrawPath(Pens.White, RoundedRectangle.GetPath(all1, 5));
+            brush.Dispose();
+            using (GraphicsPath path = RoundedRectangle.GetPath(all1, 5))
+                e.Graphics.DrawPath(Pens.White, path);
             e.Graphics.DrawString(this.Text, this.Font, Brushes.Gray, new PointF(7, 5));
         }
 
