@@ -75,7 +75,7 @@ namespace MatrixCalculator
 				grid.Rows.Add();
 			// Rows and columns are trimmed from the end, so cells that stay keep their values.
 			while (grid.Rows.Count > nrows)
-				grid.Rows.RemoveAt(grid.Rows.GetLastRow(DataGridViewElementStates.Visible));
+				grid.Rows.RemoveAt(grid.Rows.Count - 1);
 
 		}
 
