@@ -24,8 +24,8 @@ namespace DynamicLink
         public static string FindHelpFiles()
         {
             // Checked in order: the working directory first, then the desktop.
-            string[] HelpFileLocations = new string[] { Environment.CurrentDirectory + @"\documentation\index.xml", Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + @"\documentation\index.xml" };
-            foreach (string helpLocation in HelpFileLocations)
+            string[] helpFileLocations = new string[] { Environment.CurrentDirectory + @"\documentation\index.xml", Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + @"\documentation\index.xml" };
+            foreach (string helpLocation in helpFileLocations)
             {
                 if (File.Exists(helpLocation))
                 {

@@ -54,10 +54,10 @@ namespace DynamicLink
                 }
 
                 // The newer creation time wins. Equal times keep the existing entry.
-                var input = File.GetCreationTime(path);
-                var output = File.GetCreationTime(items[i].Path);
+                var newTime = File.GetCreationTime(path);
+                var oldTime = File.GetCreationTime(items[i].Path);
 
-                if (output < input) // input is newer
+                if (oldTime < newTime)
                 {
                     items[i] = new ModuleInternal() { Name = name, Description = description, Path = path, Icon = icon };
                 }
@@ -67,18 +67,17 @@ namespace DynamicLink
         public static bool IsRegistered(string name)
         {
             // Names are compared case-sensitively.
-            var x = items.Where(item => item.Name == name);
-            return !(x.Count() == 0);
+            return items.Any(item => item.Name == name);
         }
 
         public static void ExecuteModule(string name, string args = "")
         {
-            var x = items.Where(item => item.Name == name);
+            var matches = items.Where(item => item.Name == name);
             // An unknown name does nothing.
-            if (x.Count() == 0)
+            if (matches.Count() == 0)
                 return;
 
-            Process.Start(x.First().Path, args);
+            Process.Start(matches.First().Path, args);
         }
 
         private static string[] CollectData_GetFileList()
@@ -87,14 +86,13 @@ namespace DynamicLink
             var asmPath = Assembly.GetExecutingAssembly().Location;
             // If the assembly sits under the suite folder, that whole folder tree is scanned;
             // otherwise the working directory tree is.
-            var mksoln = asmPath.IndexOf("CalteTia\\");
-            if (mksoln != -1)
+            var suiteIndex = asmPath.IndexOf("CalteTia\\");
+            if (suiteIndex != -1)
             {
-                var solnPath1 = asmPath.Remove(mksoln);
-                var solnPath2 = solnPath1 + "CalteTia\\";
+                var suitePath = asmPath.Remove(suiteIndex) + "CalteTia\\";
                 // The recursive search can find several builds of one program, which
                 // RegisterModule reduces to one.
-                files.AddRange(Directory.GetFiles(solnPath2, "*.exe", SearchOption.AllDirectories));
+                files.AddRange(Directory.GetFiles(suitePath, "*.exe", SearchOption.AllDirectories));
                 foundSolution = true;
             }
             else

@@ -23,15 +23,15 @@ namespace DynamicLink.Controls
         protected override void OnPaint(PaintEventArgs e)
         {
             // Minus 1 keeps the right and bottom outline inside the control.
-            Rectangle all1 = new Rectangle(0, 0, this.Width - 1, this.Height - 1);
+            Rectangle bounds = new Rectangle(0, 0, this.Width - 1, this.Height - 1);
 
             Brush brush = new SolidBrush(Color.FromArgb(255, 250, 248, 248));
 
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
 
-            RoundedRectangle.FillRoundedRectangle(e.Graphics, all1, brush, 5);
+            RoundedRectangle.FillRoundedRectangle(e.Graphics, bounds, brush, 5);
             brush.Dispose();
-            using (GraphicsPath path = RoundedRectangle.GetPath(all1, 5))
+            using (GraphicsPath path = RoundedRectangle.GetPath(bounds, 5))
                 e.Graphics.DrawPath(Pens.White, path);
             e.Graphics.DrawString(this.Text, this.Font, Brushes.Gray, new PointF(7, 5));
         }

@@ -13,18 +13,18 @@ namespace DynamicLink.Controls
         public static GraphicsPath GetPath(Rectangle r, int radius)
         {
             GraphicsPath gp = new GraphicsPath();
-            int r_x2 = radius * 2;
+            int diameter = radius * 2;
 
-            gp.AddLine(r.Left + r_x2, r.Top, r.Right - r_x2, r.Top);
+            gp.AddLine(r.Left + diameter, r.Top, r.Right - diameter, r.Top);
             // Starts at -90 degrees and sweeps 90, turning from the top edge down into the right
             // edge.
-            gp.AddArc(Rectangle.FromLTRB(r.Right - r_x2, r.Top, r.Right, r.Top + r_x2), -90.0f, 90.0f);
-            gp.AddLine(r.Right, r.Top + r_x2, r.Right, r.Bottom - r_x2);
-            gp.AddArc(Rectangle.FromLTRB(r.Right - r_x2, r.Bottom - r_x2, r.Right, r.Bottom), 0.0f, 90.0f);
-            gp.AddLine(r.Right - r_x2, r.Bottom, r.Left + r_x2, r.Bottom);
-            gp.AddArc(Rectangle.FromLTRB(r.Left, r.Bottom - r_x2, r.Left + r_x2, r.Bottom), 90.0f, 90.0f);
-            gp.AddLine(r.Left, r.Bottom - r_x2, r.Left, r.Top + r_x2);
-            gp.AddArc(Rectangle.FromLTRB(r.Left, r.Top, r.Left + r_x2, r.Top + r_x2), 180.0f, 90.0f);
+            gp.AddArc(Rectangle.FromLTRB(r.Right - diameter, r.Top, r.Right, r.Top + diameter), -90.0f, 90.0f);
+            gp.AddLine(r.Right, r.Top + diameter, r.Right, r.Bottom - diameter);
+            gp.AddArc(Rectangle.FromLTRB(r.Right - diameter, r.Bottom - diameter, r.Right, r.Bottom), 0.0f, 90.0f);
+            gp.AddLine(r.Right - diameter, r.Bottom, r.Left + diameter, r.Bottom);
+            gp.AddArc(Rectangle.FromLTRB(r.Left, r.Bottom - diameter, r.Left + diameter, r.Bottom), 90.0f, 90.0f);
+            gp.AddLine(r.Left, r.Bottom - diameter, r.Left, r.Top + diameter);
+            gp.AddArc(Rectangle.FromLTRB(r.Left, r.Top, r.Left + diameter, r.Top + diameter), 180.0f, 90.0f);
 
             // Joins the last corner back to the top edge so the fill has no gap.
             gp.CloseFigure();
