@@ -102,11 +102,11 @@ namespace GraphingCalculator
             }
             try {
                 res = expression.Evaluate();
-            } catch (Exception ey) {
-                outputResult.Text = "Error evaluating: " + ey.Message;
+            } catch (Exception ex) {
+                outputResult.Text = "Error evaluating: " + ex.Message;
                 outputResult.Foreground = System.Windows.Media.Brushes.DarkRed;
-                Log.LogEvent("Failed to evaluate expression '{0}'. Message: {1}", inputExpression.Text, ey.Message);
-                Log.LogEvent("> Stack trace: {0}", ey.StackTrace);
+                Log.LogEvent("Failed to evaluate expression '{0}'. Message: {1}", inputExpression.Text, ex.Message);
+                Log.LogEvent("> Stack trace: {0}", ex.StackTrace);
                 if(listVars.Items.Count != 0)
                     Log.LogEvent("> Variables: ");
                 foreach(var item in listVars.Items) {

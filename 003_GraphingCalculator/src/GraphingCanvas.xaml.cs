@@ -74,7 +74,7 @@ namespace GraphingCalculator
         public Bounds ScreenBounds { get; set; }
 
         /// <summary>
-        /// Maps a graph x to a canvas pixel. This is the inverse of CoordXToScreen, so for
+        /// Maps a screen x to a graph x. This is the inverse of CoordXToScreen, so for
         /// CanvasBounds -5..5 and a width of 400, screen x 200 maps to graph x 0.
         /// </summary>
         public double CoordXToCanvas(double x) {
@@ -414,7 +414,7 @@ namespace GraphingCalculator
             else
                 buttonZoomOut_Click(this, new RoutedEventArgs());
         }
-        public void PeformMouseWheelChange(MouseWheelEventArgs e) {
+        public void PerformMouseWheelChange(MouseWheelEventArgs e) {
             Canvas_MouseWheel(this, e);
         }
         public void PerformMoveLeft() {

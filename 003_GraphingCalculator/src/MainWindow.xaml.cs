@@ -104,7 +104,7 @@ namespace GraphingCalculator
 
 		private void Window_MouseWheel(object sender, MouseWheelEventArgs e)
 		{
-			graphingCanvas.PeformMouseWheelChange(e);
+			graphingCanvas.PerformMouseWheelChange(e);
 		}
 
 		/// <summary>
@@ -255,14 +255,14 @@ namespace GraphingCalculator
 
 		private void buttonEvaluate_Click(object sender, RoutedEventArgs e)
 		{
-			var ferweiter = new EvaluateWindow(inputExpression.Text);
-			ferweiter.Show();
+			var window = new EvaluateWindow(inputExpression.Text);
+			window.Show();
 		}
 
 		private void buttonIntegrate_Click(object sender, RoutedEventArgs e)
 		{
-			var windowp = new Controls.IntegralWindow(inputExpression.Text);
-			windowp.Show();
+			var window = new Controls.IntegralWindow(inputExpression.Text);
+			window.Show();
 		}
 
 		/// <summary>

@@ -10,7 +10,7 @@ namespace GraphingCalculator
     /// </summary>
     public class VisualExpression : Expression
     {
-        private static int rand_seed = 9485;
+        private static int randSeed = 9485;
 
         public Color Color { get { return color; } set { color = value; } }
         private Color color = Colors.Blue;
@@ -43,8 +43,8 @@ namespace GraphingCalculator
             // Random with a fixed seed repeats its sequence. The seed is replaced on each call so
             // successive expressions get different colours, though the series is the same in every
             // run.
-            Random rand = new Random(rand_seed);
-            rand_seed = (rand.Next() - 11022224) * 81 * rand.Next() - 5322001;
+            Random rand = new Random(randSeed);
+            randSeed = (rand.Next() - 11022224) * 81 * rand.Next() - 5322001;
             int r = rand.Next(256);
             int g = rand.Next(256);
             int b = rand.Next(256);

@@ -108,8 +108,7 @@ namespace GraphingCalculator.Controls
             }
 
             // Only the displayed value is rounded. The log records the unrounded result.
-            double resultD = Math.Round(value, 14);
-            Result(resultD.ToString(), false);
+            Result(Math.Round(value, 14).ToString(), false);
             Log.LogEvent("Integrated expression: {0}", expression.ExpressionString);
             Log.LogEvent("> Interval: [{0}, {1}] = [{2}, {3}]", intervalBegin.ExpressionString, intervalEnd.ExpressionString, a, b);
             Log.LogEvent("> Result: {0}", value);
