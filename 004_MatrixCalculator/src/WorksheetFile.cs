@@ -65,18 +65,18 @@ namespace MatrixCalculator
         /// file; a new worksheet has no file yet, so a file it replaces is deleted and the queued
         /// table creation builds it.
         /// </summary>
-        public void SaveAs(string new_file)
+        public void SaveAs(string newFile)
         {
             if (System.IO.File.Exists(filename))
             {
-                if (System.IO.Path.GetFullPath(filename) != System.IO.Path.GetFullPath(new_file))
-                    System.IO.File.Copy(filename, new_file, true);
+                if (System.IO.Path.GetFullPath(filename) != System.IO.Path.GetFullPath(newFile))
+                    System.IO.File.Copy(filename, newFile, true);
             }
-            else if (System.IO.File.Exists(new_file))
+            else if (System.IO.File.Exists(newFile))
             {
-                System.IO.File.Delete(new_file);
+                System.IO.File.Delete(newFile);
             }
-            filename = new_file;
+            filename = newFile;
 
             Save();
         }
@@ -123,11 +123,11 @@ namespace MatrixCalculator
         /// <summary>
         /// Renaming onto a name already in use fails on the primary key at save time.
         /// </summary>
-        public void ModifyMatrix(string old_name, string new_name, string csv, string description = "")
+        public void ModifyMatrix(string oldName, string newName, string csv, string description = "")
         {
             var command = new SQLiteCommand("UPDATE matrices SET name=@newname, description=@desc, csv=@csv WHERE name=@oldname");
-            command.Parameters.AddWithValue("@oldname", old_name);
-            command.Parameters.AddWithValue("@newname", new_name);
+            command.Parameters.AddWithValue("@oldname", oldName);
+            command.Parameters.AddWithValue("@newname", newName);
             command.Parameters.AddWithValue("@desc", description);
             command.Parameters.AddWithValue("@csv", csv);
             queue.Enqueue(command);
