@@ -25,7 +25,7 @@ namespace CalteTia.KeyboardIO
         /// </summary>
         public bool TestModifier(Modifiers m)
         {
-            return (((int)Mods & (int)m) > 0);
+            return (Mods & m) != 0;
         }
 
         public MyKey()
@@ -99,9 +99,9 @@ namespace CalteTia.KeyboardIO
 
         public override bool Equals(object obj)
         {
-            var T = obj as MyKey;
-            if (T == null) return false;
-            return (T.Key == Key && T.Mods == Mods);
+            var other = obj as MyKey;
+            if (other == null) return false;
+            return (other.Key == Key && other.Mods == Mods);
         }
 
         public override int GetHashCode()
@@ -110,14 +110,14 @@ namespace CalteTia.KeyboardIO
             return ((int)Key * 397) ^ (int)Mods;
         }
 
-        public static bool operator ==(MyKey A, MyKey B)
+        public static bool operator ==(MyKey a, MyKey b)
         {
             // Casting to object stops this check from calling the operator again; two nulls are
             // equal.
-            if ((object)A == null || (object)B == null)
-                return ((object)A) == ((object)B);
-            return (A.Key == B.Key && A.Mods == B.Mods);
+            if ((object)a == null || (object)b == null)
+                return ((object)a) == ((object)b);
+            return (a.Key == b.Key && a.Mods == b.Mods);
         }
-        public static bool operator !=(MyKey A, MyKey B) { return !(A == B); }
+        public static bool operator !=(MyKey a, MyKey b) { return !(a == b); }
     }
 }
